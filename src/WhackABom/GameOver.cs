@@ -49,8 +49,7 @@ namespace WhackABom
 				
 		public void Rate()
 		{
-			GameFeedback GameFeedback = new GameFeedback();
-			GameFeedback.GameFeedbackAssumeTheyLike();
+			new GameFeedback().GameFeedbackAssumeTheyLike();
 		}
 		
 		public void Retry()

@@ -70,6 +70,7 @@ namespace UnityEngine
 
 	public record struct Vector3(float x, float y, float z)
 	{
+		public static Vector3 zero => default;
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
 		{
 			t = Math.Clamp(t, 0f, 1f);

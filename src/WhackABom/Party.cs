@@ -94,7 +94,7 @@ namespace WhackABom
 
 			// Update has no HIT case, so movement stops here.
 			PartyState = PartyStateType.HIT;
-			StartCoroutine(CoRoutines.ScaleThenDestroy(this, Sprite.transform, new Vector3(0,0,0), 0.5f));
+			StartCoroutine(CoRoutines.ScaleThenDestroy(this, Sprite.transform, Vector3.zero, 0.5f));
 			
 			MyGameManager.Instance.EffectAudioSource.PlayOneShot (HitAudioClip);
 			
